@@ -1,0 +1,8 @@
+namespace AFA_V5
+{
+    enum ActivationResponse
+    {
+        Success,
+        Failure,
+    }
+}

@@ -1,0 +1,9 @@
+namespace AFA_V5
+{
+    enum ActivationState
+    {
+        Activated,
+        NotActivated,
+        Invalid
+    }
+}
