@@ -42,6 +42,11 @@ namespace AFA_V5
         }
 
 
+        /// <summary>
+        /// The label languages, spelled as GetDefaultLabelTermsArray spells them.
+        /// </summary>
+        public static readonly string[] LabelLanguages = { "English", "Français", "Español", "Português", "简体中文", "Українська", "Русский", "Nederlands", "Deutch", "Italiano" };
+
         public static string[] GetDefaultLabelTermsArray(string language)
         {
             string[] terms;

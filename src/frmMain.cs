@@ -74,7 +74,7 @@ namespace AFA_V5
                 // demo mode.
                 Activation act = new Activation()
                 ;
-                if (act.isActivated() == Activation.ActivationStatus.ACTIVATED)
+                if (act.isActivated() == ActivationState.Activated)
                 {
                     activated = true;
                 }
@@ -84,6 +84,10 @@ namespace AFA_V5
         private void frmMain_Load(object sender, EventArgs e)
         {
             this.Text = "Arc Flash Analytic version 5.0.11 - unregistered";
+
+            // Older data files are converted once, before saved equipment or fuses are read.
+            EquipmentDB.ConvertEquipmentListToNewFormat();
+            FusesDB.ConvertFuseListToNewFormat();
 
             // Capture the designer colors before ActivateProgram overwrites them. The read-only
             // voltage box gives the inactive color.
