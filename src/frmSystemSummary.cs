@@ -158,6 +158,8 @@ namespace AFA_V5
         /// The label's lines in the chosen language: the header first (empty for a Blank label),
         /// then a caption and its value a line.
         /// </summary>
+        private const int PpeLine = 12;
+
         internal List<string> GetLabelLines()
         {
             string[] terms = Sticker.GetLabelTermsArray(cboLanguage.Text);
@@ -201,7 +203,8 @@ namespace AFA_V5
             List<string> lines = GetLabelLines();
             Brush textBrush = style.TextColor == "Red" ? Brushes.Red : Brushes.Black;
             float headerHeight = label.Height / 8;
-            float lineHeight = (label.Height - headerHeight - 10) / (lines.Count - 1);
+            // The PPE line, with its description, takes three lines' room.
+            float lineHeight = (label.Height - headerHeight - 10) / (lines.Count + 1);
             StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
 
             g.FillRectangle(Brushes.White, label);
@@ -215,8 +218,13 @@ namespace AFA_V5
             }
             using (Font font = new Font(FontFamily.GenericSansSerif, lineHeight * 0.55f, GraphicsUnit.Pixel))
             {
+                float top = headerHeight + 5;
                 for (int i = 1; i < lines.Count; i++)
-                    g.DrawString(lines[i], font, textBrush, new RectangleF(8, headerHeight + 5 + lineHeight * (i - 1), label.Width - 16, lineHeight));
+                {
+                    float height = i == PpeLine ? 3 * lineHeight : lineHeight;
+                    g.DrawString(lines[i], font, textBrush, new RectangleF(8, top, label.Width - 16, height));
+                    top += height;
+                }
             }
         }
     }
