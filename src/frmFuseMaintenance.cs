@@ -40,6 +40,7 @@ namespace AFA_V5 {
         /// </summary>
         void FillFuseListBox() {
             int itemIndex = 0;
+            this.lvFuses.BeginUpdate();
             this.lvFuses.Items.Clear();
             foreach (Fuse fuse in this.combinedFuses) {
                 // The Source label comes from membership in builtInFuses, so a fuse equal to a
@@ -59,6 +60,7 @@ namespace AFA_V5 {
                 this.lvFuses.Items[itemIndex].SubItems.Add(fuse.InterruptingRating.ToString());
                 itemIndex++;
             }
+            this.lvFuses.EndUpdate();
         }
 
         void btnDelete_Click(object sender, EventArgs e) {
