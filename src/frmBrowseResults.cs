@@ -14,7 +14,7 @@ namespace AFA_V5
 
         public frmBrowseResults(string fileName)
         {
-            txtResults = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+            txtResults = new TextBox { Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Both, WordWrap = false,
                 Font = new Font(FontFamily.GenericMonospace, 9F), Location = new Point(12, 12), Size = new Size(560, 400),
                 Text = File.ReadAllText(fileName) };
             Controls.Add(txtResults);

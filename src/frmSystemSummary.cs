@@ -30,7 +30,7 @@ namespace AFA_V5
             this.s = s;
             this.savedInfoDict = savedInfoDict;
 
-            txtReport = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+            txtReport = new TextBox { Multiline = true, ReadOnly = true, TabStop = false, ScrollBars = ScrollBars.Both, WordWrap = false,
                 Font = new Font(FontFamily.GenericMonospace, 9F), Location = new Point(12, 12), Size = new Size(620, 440) };
             Controls.Add(txtReport);
             Controls.Add(new Label { Text = "Label:", Location = new Point(12, 467), Size = new Size(40, 20) });
@@ -43,7 +43,7 @@ namespace AFA_V5
             FormRows.AddButton(this, "Print Label...", 1, 496, btnPrintLabel_Click);
             CancelButton = FormRows.AddButton(this, "Close", 2, 496, (sender, e) => Close());
             FormRows.Finish(this, "Arc Flash Hazard Analysis Results: " + s.EquipmentName, 644, 532);
-            printDocument.PrintPage += (sender, e) => DrawLabel(e.Graphics);
+            printDocument.PrintPage += printDocument_PrintPage;
 
             Calculate();
             cboLanguage.SelectedIndexChanged += cboLanguage_SelectedIndexChanged;
@@ -107,7 +107,7 @@ namespace AFA_V5
                 "Arcing Current:                      " + s.ArcingCurrent.ToString("f2") + " kA\r\n" +
                 "Reduced Arcing Current (85%):        " + s.ReducedArcingCurrent.ToString("f2") + " kA\r\n" +
                 "Arcing Current thru Protection:      " + s.ArcingCurrentThruProtectionDevice.ToString("f2") + " kA\r\n" +
-                "Reduced Arcing Curr. thru Protection:" + s.ReducedArcingCurrentThruProtectionDevice.ToString("f2") + " kA\r\n" +
+                "Reduced Arcing Curr. thru Device:    " + s.ReducedArcingCurrentThruProtectionDevice.ToString("f2") + " kA\r\n" +
                 "Arc Duration:                        " + s.ArcDuration.ToString("f2") + " sec, used " + arcTime.ToString("f2") + " sec\r\n" +
                 "Arc Duration at Reduced Current:     " + s.ReducedArcDuration.ToString("f2") + " sec, used " + reducedArcTime.ToString("f2") + " sec\r\n";
             if (s.ArcDuration > cutoff || s.ReducedArcDuration > cutoff)
@@ -152,6 +152,42 @@ namespace AFA_V5
         {
             using (PrintPreviewDialog preview = new PrintPreviewDialog { Document = printDocument })
                 preview.ShowDialog();
+            // Mono's preview window cannot print, and keeps the document on its preview controller,
+            // so the printer is chosen once it is closed and the document printed as usual.
+            using (PrintDialog print = new PrintDialog { Document = printDocument })
+            {
+                if (print.ShowDialog() == DialogResult.OK)
+                {
+                    printDocument.PrintController = new StandardPrintController();
+                    printDocument.Print();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Mono's printer surface mislays text drawn in layout rectangles, so the label is drawn on
+        /// a bitmap, as on screen, and the bitmap is printed: at 100 dpi and three times enlarged,
+        /// a unit is 1/100 in. and the fonts keep their size in points, at 300 pixels an inch.
+        /// </summary>
+        private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            SizeF size = GetLabelArea().Size;
+            using (Bitmap label = new Bitmap((int)size.Width * 3, (int)size.Height * 3))
+            {
+                label.SetResolution(100, 100);
+                using (Graphics g = Graphics.FromImage(label))
+                {
+                    g.ScaleTransform(3, 3);
+                    DrawLabel(g);
+                }
+                e.Graphics.DrawImage(label, 0, 0, size.Width, size.Height);
+            }
+        }
+
+        private RectangleF GetLabelArea()
+        {
+            Sticker style = Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
+            return style.Size == "6 x 4 in." ? new RectangleF(0, 0, 600, 400) : new RectangleF(0, 0, 450, 450);
         }
 
         /// <summary>
@@ -193,13 +229,13 @@ namespace AFA_V5
         }
 
         /// <summary>
-        /// Draws the label in hundredths of an inch: 6 x 4 in. or 4.5 x 4.5 in., the header by the
-        /// style's type and the text in the style's colour.
+        /// Draws the label in hundredths of an inch (fonts in points, 0.72 to the hundredth): 6 x 4 in.
+        /// or 4.5 x 4.5 in., the header by the style's type and the text in the style's colour.
         /// </summary>
         internal void DrawLabel(Graphics g)
         {
             Sticker style = Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
-            RectangleF label = style.Size == "6 x 4 in." ? new RectangleF(0, 0, 600, 400) : new RectangleF(0, 0, 450, 450);
+            RectangleF label = GetLabelArea();
             List<string> lines = GetLabelLines();
             Brush textBrush = style.TextColor == "Red" ? Brushes.Red : Brushes.Black;
             float headerHeight = label.Height / 8;
@@ -213,10 +249,10 @@ namespace AFA_V5
             {
                 Brush headerBrush = style.Type == "Danger" ? Brushes.Red : (style.Type == "Warning (Orange)" ? Brushes.Orange : Brushes.White);
                 g.FillRectangle(headerBrush, 1, 1, label.Width - 2, headerHeight);
-                using (Font headerFont = new Font(FontFamily.GenericSansSerif, headerHeight * 0.45f, FontStyle.Bold, GraphicsUnit.Pixel))
+                using (Font headerFont = new Font(FontFamily.GenericSansSerif, headerHeight * 0.45f * 0.72f, FontStyle.Bold, GraphicsUnit.Point))
                     g.DrawString(lines[0], headerFont, style.Type == "Danger" ? Brushes.White : Brushes.Black, new RectangleF(0, 0, label.Width, headerHeight), center);
             }
-            using (Font font = new Font(FontFamily.GenericSansSerif, lineHeight * 0.55f, GraphicsUnit.Pixel))
+            using (Font font = new Font(FontFamily.GenericSansSerif, lineHeight * 0.55f * 0.72f, GraphicsUnit.Point))
             {
                 float top = headerHeight + 5;
                 for (int i = 1; i < lines.Count; i++)

@@ -37,6 +37,7 @@ namespace AFA_V5.Tests
             Assert.Contains(french[12] + ": 1068 " + french[31], lines);
             using (Bitmap page = new Bitmap(450, 450))
             {
+                page.SetResolution(100, 100);
                 using (Graphics g = Graphics.FromImage(page))
                     results.DrawLabel(g);
                 Assert.Equal(Color.Red.ToArgb(), page.GetPixel(10, 10).ToArgb());
@@ -49,6 +50,7 @@ namespace AFA_V5.Tests
             Assert.Equal("WARNING", results.GetLabelLines()[0]);
             using (Bitmap page = new Bitmap(600, 400))
             {
+                page.SetResolution(100, 100);
                 using (Graphics g = Graphics.FromImage(page))
                     results.DrawLabel(g);
                 Assert.Equal(Color.Orange.ToArgb(), page.GetPixel(10, 10).ToArgb());
