@@ -23,7 +23,7 @@ namespace AFA_V5
                 Checked = valid ? Config.GetSavedIsEnergyEvaluated() : Config.GetDefaultIsEnergyEvaluated() };
             chkEvaluated.CheckedChanged += (sender, e) => txtEnergy.Enabled = !chkEvaluated.Checked;
             Controls.Add(chkEvaluated);
-            txtEnergy = FormRows.AddRows(this, new[] { "Incident Energy at AFB, " + energyUnits }, 180, 60, 1)[0];
+            txtEnergy = FormRows.AddRows(this, new[] { "Incident Energy at AFB, " + energyUnits }, 230, 60, 1)[0];
             txtEnergy.Text = (valid ? Config.GetSavedEnergyValue() : Config.GetDefaultEnergyValue()).ToString();
             txtEnergy.Enabled = !chkEvaluated.Checked;
 

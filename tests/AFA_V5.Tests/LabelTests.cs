@@ -16,6 +16,15 @@ namespace AFA_V5.Tests
             return false;
         }
 
+        static Bitmap Draw(frmSystemSummary results, int width, int height)
+        {
+            Bitmap page = new Bitmap(width, height);
+            page.SetResolution(100, 100);
+            using (Graphics g = Graphics.FromImage(page))
+                results.DrawLabel(g);
+            return page;
+        }
+
         [Fact]
         public void LabelIsDrawnInTheChosenLanguageAndStyle()
         {
@@ -35,11 +44,8 @@ namespace AFA_V5.Tests
             Assert.Contains(french[11] + ": " + french[44] + " " + s.LabelRiskCategory + " - " + french[25 + s.LabelRiskCategory], lines);
             Assert.Contains(french[14] + ": " + french[17], lines);
             Assert.Contains(french[12] + ": 1068 " + french[31], lines);
-            using (Bitmap page = new Bitmap(450, 450))
+            using (Bitmap page = Draw(results, 450, 450))
             {
-                page.SetResolution(100, 100);
-                using (Graphics g = Graphics.FromImage(page))
-                    results.DrawLabel(g);
                 Assert.Equal(Color.Red.ToArgb(), page.GetPixel(10, 10).ToArgb());
                 Assert.True(Has(page, 80, 450, Color.Black));
                 Assert.False(Has(page, 80, 450, Color.Red));
@@ -48,11 +54,8 @@ namespace AFA_V5.Tests
             results.cboLanguage.SelectedItem = "English";
             Assert.Equal(Config.GetDefaultLabelStyle(), results.cboLabelStyle.SelectedItem);
             Assert.Equal("WARNING", results.GetLabelLines()[0]);
-            using (Bitmap page = new Bitmap(600, 400))
+            using (Bitmap page = Draw(results, 600, 400))
             {
-                page.SetResolution(100, 100);
-                using (Graphics g = Graphics.FromImage(page))
-                    results.DrawLabel(g);
                 Assert.Equal(Color.Orange.ToArgb(), page.GetPixel(10, 10).ToArgb());
                 Assert.True(Has(page, 80, 400, Color.Red));
             }
