@@ -190,12 +190,13 @@ namespace AFA_V5
             return style.Size == "6 x 4 in." ? new RectangleF(0, 0, 600, 400) : new RectangleF(0, 0, 450, 450);
         }
 
+        // The index, in GetLabelLines, of the PPE level line with its description.
+        private const int PpeLine = 12;
+
         /// <summary>
         /// The label's lines in the chosen language: the header first (empty for a Blank label),
         /// then a caption and its value a line.
         /// </summary>
-        private const int PpeLine = 12;
-
         internal List<string> GetLabelLines()
         {
             string[] terms = Sticker.GetLabelTermsArray(cboLanguage.Text);
