@@ -171,7 +171,7 @@ namespace AFA_V5
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
-            SizeF size = GetLabelArea().Size;
+            SizeF size = GetLabelArea(GetSelectedStyle()).Size;
             using (Bitmap label = new Bitmap((int)size.Width * 3, (int)size.Height * 3))
             {
                 label.SetResolution(100, 100);
@@ -184,9 +184,13 @@ namespace AFA_V5
             }
         }
 
-        private RectangleF GetLabelArea()
+        private Sticker GetSelectedStyle()
         {
-            Sticker style = Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
+            return Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
+        }
+
+        private RectangleF GetLabelArea(Sticker style)
+        {
             return style.Size == "6 x 4 in." ? new RectangleF(0, 0, 600, 400) : new RectangleF(0, 0, 450, 450);
         }
 
@@ -200,7 +204,7 @@ namespace AFA_V5
         internal List<string> GetLabelLines()
         {
             string[] terms = Sticker.GetLabelTermsArray(cboLanguage.Text);
-            Sticker style = Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
+            Sticker style = GetSelectedStyle();
             string d = " " + (distanceUnits == "mm" ? terms[31] : terms[18]);
             string en = " " + (energyUnits == "J/cm^2" ? terms[41] : terms[40]);
             int classIndex = Array.IndexOf(new[] { "Switchgear", "MCC and Panels", "Open Air", "Cable" }, s.EquipmentClass);
@@ -235,8 +239,8 @@ namespace AFA_V5
         /// </summary>
         internal void DrawLabel(Graphics g)
         {
-            Sticker style = Sticker.GetLabelList(cboLanguage.Text)[cboLabelStyle.SelectedIndex];
-            RectangleF label = GetLabelArea();
+            Sticker style = GetSelectedStyle();
+            RectangleF label = GetLabelArea(style);
             List<string> lines = GetLabelLines();
             Brush textBrush = style.TextColor == "Red" ? Brushes.Red : Brushes.Black;
             float headerHeight = label.Height / 8;
