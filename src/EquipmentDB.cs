@@ -124,21 +124,27 @@ namespace AFA_V5
             writer = new BinaryWriter(new FileStream(newFileName, FileMode.Truncate, FileAccess.Write));
             // Field order and types here must match the reads in GetEquipmentList exactly; the
             // file has no field names or record count, so any change shifts every following value.
-            foreach (Equipment equip in listOfEquipment)
+            try
             {
-                writer.Write(equip.Name);
-                writer.Write(equip.Class);
-                writer.Write(equip.IsGrounded);
-                writer.Write(equip.Gap);
-                writer.Write(equip.AvailShortCircuitCurrent);
-                writer.Write(equip.ScCurrentThruProtection);
-                writer.Write(equip.SystemVoltage);
-                writer.Write(equip.ProtectionDevice);
-                writer.Write(equip.WorkingDistance);
-                writer.Write(equip.ArcDuration);
-                writer.Write(equip.ReducedArcDuration);
+                foreach (Equipment equip in listOfEquipment)
+                {
+                    writer.Write(equip.Name);
+                    writer.Write(equip.Class);
+                    writer.Write(equip.IsGrounded);
+                    writer.Write(equip.Gap);
+                    writer.Write(equip.AvailShortCircuitCurrent);
+                    writer.Write(equip.ScCurrentThruProtection);
+                    writer.Write(equip.SystemVoltage);
+                    writer.Write(equip.ProtectionDevice);
+                    writer.Write(equip.WorkingDistance);
+                    writer.Write(equip.ArcDuration);
+                    writer.Write(equip.ReducedArcDuration);
+                }
             }
-            writer.Close();
+            finally
+            {
+                writer.Close();
+            }
         }
     }
 }

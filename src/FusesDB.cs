@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO;
 
@@ -1101,20 +1102,20 @@ namespace AFA_V5
                     if (series == "*" || tempFuse.Series == series)
                     {
                         tempFuse.PartNumber = builtinFusesArray[i, 2];
-                        tempFuse.CurrentRating = Convert.ToDouble(builtinFusesArray[i, 3]);
+                        tempFuse.CurrentRating = Convert.ToDouble(builtinFusesArray[i, 3], CultureInfo.InvariantCulture);
                         // Convert.ToInt32(string) accepts only integer text, so "17.5" in any of
                         // these integer columns would throw FormatException. Only the rating and
                         // time columns may hold fractions.
                         tempFuse.VoltageRating = Convert.ToInt32(builtinFusesArray[i, 4]);
                         tempFuse.InterruptingRating = Convert.ToInt32(builtinFusesArray[i, 5]);
                         tempFuse.CurrentPoint10msec = Convert.ToInt32(builtinFusesArray[i, 6]);
-                        tempFuse.TimePoint2 = Convert.ToDouble(builtinFusesArray[i, 7]);
+                        tempFuse.TimePoint2 = Convert.ToDouble(builtinFusesArray[i, 7], CultureInfo.InvariantCulture);
                         tempFuse.CurrentPoint2 = Convert.ToInt32(builtinFusesArray[i, 8]);
-                        tempFuse.TimePoint3 = Convert.ToDouble(builtinFusesArray[i, 9]);
+                        tempFuse.TimePoint3 = Convert.ToDouble(builtinFusesArray[i, 9], CultureInfo.InvariantCulture);
                         tempFuse.CurrentPoint3 = Convert.ToInt32(builtinFusesArray[i, 10]);
-                        tempFuse.TimePoint4 = Convert.ToDouble(builtinFusesArray[i, 11]);
+                        tempFuse.TimePoint4 = Convert.ToDouble(builtinFusesArray[i, 11], CultureInfo.InvariantCulture);
                         tempFuse.CurrentPoint4 = Convert.ToInt32(builtinFusesArray[i, 12]);
-                        tempFuse.TimePoint5 = Convert.ToDouble(builtinFusesArray[i, 13]);
+                        tempFuse.TimePoint5 = Convert.ToDouble(builtinFusesArray[i, 13], CultureInfo.InvariantCulture);
                         tempFuse.CurrentPoint5 = Convert.ToInt32(builtinFusesArray[i, 14]);
                         result.Add(tempFuse);
                     }

@@ -283,7 +283,7 @@ namespace AFA_V5
         public static string[] GetChineseTermsArray()
         {
             string[] termsList = {    "警告",
-                                      "警告", 
+                                      "危险", 
                                       "电弧闪光和电击危害", 
                                       "需要合适的电气个人防护设备", 
                       		      "设备级别", 

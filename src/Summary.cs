@@ -171,9 +171,9 @@ namespace AFA_V5
                 if (systemVoltage > 300 && systemVoltage <= 750)
                     return 25;
                 if (systemVoltage > 750 && systemVoltage <= 15000)
-                    return 148;
+                    return 178;
                 if (systemVoltage > 15000 && systemVoltage <= 36000)
-                    return 245;
+                    return 254;
                 if (systemVoltage > 36000 && systemVoltage <= 46000)
                     return 432;
             }
@@ -529,6 +529,10 @@ namespace AFA_V5
                 return "1";
             if (systemVoltage <= 17000)
                 return "2";
+            if (systemVoltage <= 26500)
+                return "3";
+            if (systemVoltage <= 36000)
+                return "4";
             else
                 return "N/A";
         }

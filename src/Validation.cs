@@ -66,6 +66,10 @@ namespace AFA_V5
             {
                 return false;
             }
+            catch (OverflowException)
+            {
+                return false;
+            }
         }
 
         //method: is double for textBox
@@ -88,6 +92,10 @@ namespace AFA_V5
                 return true;
             }
             catch (FormatException)
+            {
+                return false;
+            }
+            catch (OverflowException)
             {
                 return false;
             }

@@ -51,6 +51,10 @@ namespace AFA_V5.Tests
                 Assert.False(Has(page, 80, 450, Color.Red));
             }
 
+            results.cboLanguage.SelectedItem = "简体中文";
+            results.cboLabelStyle.SelectedItem = "4.5x4.5in. Danger Black";
+            Assert.Equal("危险", results.GetLabelLines()[0]);
+
             results.cboLanguage.SelectedItem = "English";
             Assert.Equal(Config.GetDefaultLabelStyle(), results.cboLabelStyle.SelectedItem);
             Assert.Equal("WARNING", results.GetLabelLines()[0]);

@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -70,6 +72,23 @@ namespace AFA_V5.Tests
             });
             Assert.Empty(FusesDB.GetAllFusesFromFile());
             Assert.DoesNotContain("ACME", make.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void BuiltInFusesReadTheSameUnderACommaDecimalCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Fuse fuse = FusesDB.GetFusesFromBuiltinFusesArray("MERSEN", "AJT").Single(f => f.PartNumber == "AJT17-1/2");
+                Assert.Equal(17.5, fuse.CurrentRating);
+                Assert.Equal(0.1, FusesDB.GetFusesFromBuiltinFusesArray("FUSETEK", "2CC")[0].TimePoint2);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

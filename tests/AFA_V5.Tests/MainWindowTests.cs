@@ -117,6 +117,11 @@ namespace AFA_V5.Tests
             main.txtWorkingDistance.Text = "455";
             main.cboProtectiveDevice.SelectedIndex = 0;
             Run(() => Click(main, "Calculate"), Message("Protection device not selected"));
+
+            // A number past decimal's range is an entry error, not a crash.
+            main.txtShortCircuitCurrent.Text = new string('9', 30);
+            Assert.Equal(Color.Yellow, main.txtShortCircuitCurrent.BackColor);
+            Run(() => Click(main, "Calculate"), Message("Total Available Short Circuit Current must be numeric value"));
         }
     }
 }

@@ -59,6 +59,12 @@ namespace AFA_V5.Tests
         }
 
         [Fact]
+        public void ProhibitedBoundaryInMillimetresIsTheInchValueConverted()
+        {
+            Assert.Equal(Math.Round(Summary.GetProhibitedBoundary(4160, "inches") * 25.4), Summary.GetProhibitedBoundary(4160, "mm"));
+        }
+
+        [Fact]
         public void ArcDurationsPastTheCutOffAreCapped()
         {
             frmMain main = ShowMain();
