@@ -117,11 +117,11 @@ namespace AFA_V5
             // In demo mode the voltage stays at 208 V, and the designer makes the box read-only
             // until ActivateProgram.
             txtSystemVoltage.Text = 208.ToString();
-            lblVoltageRange.Text = "(" + 208.ToString() + " to " + 46000.ToString() + ")";
+            lblVoltageRange.Text = "(" + Config.VSYS_MIN.ToString() + " to " + Config.VSYS_MAX.ToString() + ")";
 
             // min and max values: 0.7kA to 106kA
-            lblTotalAsccRange.Text = "(" + (new Decimal(7, 0, 0, false, 1)).ToString() + " to " + (new Decimal(106)).ToString() + ")";
-            lblAsccFromUpRange.Text = "(" + (new Decimal(7, 0, 0, false, 1)).ToString() + " to " + (new Decimal(106)).ToString() + ")";
+            lblTotalAsccRange.Text = "(" + Config.ISC_KA_MIN.ToString() + " to " + Config.ISC_KA_MAX.ToString() + ")";
+            lblAsccFromUpRange.Text = "(" + Config.ISC_KA_MIN.ToString() + " to " + Config.ISC_KA_MAX.ToString() + ")";
 
             // Setting cboMake to item 0 cascades into the series list and then the device list.
             // That is how the fuses list is first filled.
@@ -188,7 +188,7 @@ namespace AFA_V5
                 // same span converted.
                 if (!(Validation.IsPresent(txtConductorGap, "Conductor Gap") &&
                     Validation.IsDecimal(txtConductorGap, "Conductor Gap") &&
-                    Validation.IsWithinRange(txtConductorGap, "Conductor Gap", new Decimal(3), new Decimal(508))))
+                    Validation.IsWithinRange(txtConductorGap, "Conductor Gap", Config.GAP_MIN_MM, Config.GAP_MAX_MM)))
                 {
                     return false;
                 }       
@@ -197,7 +197,7 @@ namespace AFA_V5
             {
                 if ( !(Validation.IsPresent(txtConductorGap, "Conductor Gap") &&
                     Validation.IsDecimal(txtConductorGap, "Conductor Gap") &&
-                    Validation.IsWithinRange(txtConductorGap, "Conductor Gap", new Decimal(12, 0, 0, false, 2), new Decimal(20))) )
+                    Validation.IsWithinRange(txtConductorGap, "Conductor Gap", 0.12M, 20M)) )
                 {
                     return false;
                 }
@@ -206,7 +206,7 @@ namespace AFA_V5
             // system voltages
             if (!(Validation.IsPresent(txtSystemVoltage, "System Voltage") &&
                     Validation.IsDecimal(txtSystemVoltage, "System Voltage") &&
-                    Validation.IsWithinRange(txtSystemVoltage, "System Voltage", new Decimal(208), new Decimal(46000))))
+                    Validation.IsWithinRange(txtSystemVoltage, "System Voltage", Config.VSYS_MIN, Config.VSYS_MAX)))
             { 
                 return false;
             }
@@ -215,7 +215,7 @@ namespace AFA_V5
             // short circuit current
             if (!(Validation.IsPresent(txtShortCircuitCurrent, "Total Available Short Circuit Current") &&
                     Validation.IsDecimal(txtShortCircuitCurrent, "Total Available Short Circuit Current") &&
-                    Validation.IsWithinRange(txtShortCircuitCurrent, "Total Available Short Circuit Current", new Decimal(7, 0, 0, false, 1), new Decimal(106))))
+                    Validation.IsWithinRange(txtShortCircuitCurrent, "Total Available Short Circuit Current", Config.ISC_KA_MIN, Config.ISC_KA_MAX)))
             { 
                 return false;
             }
@@ -223,7 +223,7 @@ namespace AFA_V5
             // short circuit current thru protection device
             if (!(Validation.IsPresent(txtSCCurrentThruProtectionDevice, "Short Circuit Current thru Protection Device") &&
                     Validation.IsDecimal(txtSCCurrentThruProtectionDevice, "Short Circuit Current thru Protection Device") &&
-                    Validation.IsWithinRange(txtSCCurrentThruProtectionDevice, "Short Circuit Current thru Protection Device", new Decimal(7, 0, 0, false, 1), new Decimal(106)) &&
+                    Validation.IsWithinRange(txtSCCurrentThruProtectionDevice, "Short Circuit Current thru Protection Device", Config.ISC_KA_MIN, Config.ISC_KA_MAX) &&
                      Validation.IsBbiggerthenOrEqualA(txtSCCurrentThruProtectionDevice, txtShortCircuitCurrent, "Short Circuit Current thru Protection Device", "Total Avail Short Circuit Current") ))
             {
                 return false;
@@ -246,7 +246,7 @@ namespace AFA_V5
                 // is the variant run on every keystroke.
                 if (!(Validation.IsPresent(txtConductorGap) &&
                     Validation.IsDecimal(txtConductorGap) &&
-                    Validation.IsWithinRange(txtConductorGap, new Decimal(3), new Decimal(508))))
+                    Validation.IsWithinRange(txtConductorGap, Config.GAP_MIN_MM, Config.GAP_MAX_MM)))
                 {
                     return false;
                 }
@@ -255,7 +255,7 @@ namespace AFA_V5
             {
                 if (!(Validation.IsPresent(txtConductorGap) &&
                     Validation.IsDecimal(txtConductorGap) &&
-                    Validation.IsWithinRange(txtConductorGap, new Decimal(12, 0, 0, false, 2), new Decimal(20))))
+                    Validation.IsWithinRange(txtConductorGap, 0.12M, 20M)))
                 {
                     return false;
                 }
@@ -264,7 +264,7 @@ namespace AFA_V5
             // system voltages
             if (!(Validation.IsPresent(txtSystemVoltage) &&
                     Validation.IsDecimal(txtSystemVoltage) &&
-                    Validation.IsWithinRange(txtSystemVoltage, new Decimal(208), new Decimal(46000))))
+                    Validation.IsWithinRange(txtSystemVoltage, Config.VSYS_MIN, Config.VSYS_MAX)))
             {
                 return false;
             }
@@ -273,7 +273,7 @@ namespace AFA_V5
             // short circuit current
             if (!(Validation.IsPresent(txtShortCircuitCurrent) &&
                     Validation.IsDecimal(txtShortCircuitCurrent) &&
-                    Validation.IsWithinRange(txtShortCircuitCurrent, new Decimal(7, 0, 0, false, 1), new Decimal(106))))
+                    Validation.IsWithinRange(txtShortCircuitCurrent, Config.ISC_KA_MIN, Config.ISC_KA_MAX)))
             {
                 return false;
             }
@@ -281,7 +281,7 @@ namespace AFA_V5
             // short circuit current thru protection device
             if (!(Validation.IsPresent(txtSCCurrentThruProtectionDevice) &&
                     Validation.IsDecimal(txtSCCurrentThruProtectionDevice) &&
-                    Validation.IsWithinRange(txtSCCurrentThruProtectionDevice, new Decimal(7, 0, 0, false, 1), new Decimal(106)) &&
+                    Validation.IsWithinRange(txtSCCurrentThruProtectionDevice, Config.ISC_KA_MIN, Config.ISC_KA_MAX) &&
                     Validation.IsBbiggerthenOrEqualA(txtSCCurrentThruProtectionDevice, txtShortCircuitCurrent)))
             {
                 return false;
@@ -304,11 +304,11 @@ namespace AFA_V5
                     Validation.IsPresent(txtArcDuration, "Arc Duration") &&
                     ((txtArcDuration.Text == ">10") ||
                         (Validation.IsDecimal(txtArcDuration, "Arc Duration") &&
-                        Validation.IsWithinRange(txtArcDuration, "Arc Duration", new Decimal(1, 0, 0, false, 2), new Decimal(10)))) &&
+                        Validation.IsWithinRange(txtArcDuration, "Arc Duration", 0.01M, 10M))) &&
                     Validation.IsPresent(txtReducedArcDuration, "Arc Duration @ Reduced Arcing Current") &&
                     ((txtReducedArcDuration.Text == ">10") ||
                         (Validation.IsDecimal(txtReducedArcDuration, "Arc Duration @ Reduced Arcing Current") &&
-                        Validation.IsWithinRange(txtReducedArcDuration, "Arc Duration @ Reduced Arcing Current", new Decimal(1, 0, 0, false, 2), new Decimal(10)))))
+                        Validation.IsWithinRange(txtReducedArcDuration, "Arc Duration @ Reduced Arcing Current", 0.01M, 10M))))
             {
                 // continue the validation for other input values
                 if (DistanceUnits == "mm")
@@ -318,7 +318,7 @@ namespace AFA_V5
                     // legends set in DistanceUnits.
                     if (!(Validation.IsPresent(txtWorkingDistance, "Working Distance") &&
                         Validation.IsDecimal(txtWorkingDistance, "Working Distance") &&
-                        Validation.IsWithinRange(txtWorkingDistance, "Working Distance", new Decimal(254), new Decimal(2032))))
+                        Validation.IsWithinRange(txtWorkingDistance, "Working Distance", 254M, 2032M)))
                     {
                         return false;
                     }
@@ -327,7 +327,7 @@ namespace AFA_V5
                 {
                     if (!(Validation.IsPresent(txtWorkingDistance, "Working Distance") &&
                     Validation.IsDecimal(txtWorkingDistance, "Working Distance") &&
-                    Validation.IsWithinRange(txtWorkingDistance, "Working Distance", new Decimal(10), new Decimal(80))))
+                    Validation.IsWithinRange(txtWorkingDistance, "Working Distance", 10M, 80M)))
                     {
                         return false;
                     }
@@ -372,7 +372,7 @@ namespace AFA_V5
                 else if (txt == this.txtShortCircuitCurrent)
                 {
                     decimal val = Convert.ToDecimal(this.txtShortCircuitCurrent.Text);
-                    if (val < (new Decimal(7, 0, 0, false, 1)) || val > (new Decimal(106)))
+                    if (val < Config.ISC_KA_MIN || val > Config.ISC_KA_MAX)
                         this.txtShortCircuitCurrent.BackColor = Color.Yellow;
                     else
                         this.txtShortCircuitCurrent.BackColor = activeTextBoxColor;
@@ -380,7 +380,7 @@ namespace AFA_V5
                 else if (txt == this.txtSCCurrentThruProtectionDevice)
                 {
                     decimal val = Convert.ToDecimal(this.txtSCCurrentThruProtectionDevice.Text);
-                    if (val < (new Decimal(7, 0, 0, false, 1)) || val > (new Decimal(106)))
+                    if (val < Config.ISC_KA_MIN || val > Config.ISC_KA_MAX)
                         this.txtSCCurrentThruProtectionDevice.BackColor = Color.Yellow;
                     else
                         this.txtSCCurrentThruProtectionDevice.BackColor = activeTextBoxColor;
@@ -388,7 +388,7 @@ namespace AFA_V5
                 else if (txt == this.txtSystemVoltage)
                 {
                     decimal val = Convert.ToDecimal(this.txtSystemVoltage.Text);
-                    if (val < (new Decimal(208)) || val > (new Decimal(46000)))
+                    if (val < Config.VSYS_MIN || val > Config.VSYS_MAX)
                         this.txtSystemVoltage.BackColor = Color.Yellow;
                     else
                         this.txtSystemVoltage.BackColor = inactiveTextBoxColor;
@@ -400,14 +400,14 @@ namespace AFA_V5
                     // keeps its previous color.
                     if (DistanceUnits == "mm")
                     {
-                        if (val < (new Decimal(3)) || val > (new Decimal(508)))
+                        if (val < Config.GAP_MIN_MM || val > Config.GAP_MAX_MM)
                             this.txtConductorGap.BackColor = Color.Yellow;
                         else
                             this.txtConductorGap.BackColor = activeTextBoxColor;
                     }
                     else if (DistanceUnits == "inches")
                     {
-                        if (val < (new Decimal(12, 0, 0, false, 2)) || val > (new Decimal(20)))
+                        if (val < 0.12M || val > 20M)
                             this.txtConductorGap.BackColor = Color.Yellow;
                         else
                             this.txtConductorGap.BackColor = activeTextBoxColor;
@@ -425,7 +425,7 @@ namespace AFA_V5
                     Decimal txtSCCRateing = Convert.ToDecimal(txtShortCircuitCurrent.Text);
                     Decimal txtSCCUpstreamRating = Convert.ToDecimal(txtSCCurrentThruProtectionDevice.Text);
                     
-                    if (txtSCCUpstreamRating > txtSCCRateing || txtSCCUpstreamRating < (new Decimal(7, 0, 0, false, 1)))
+                    if (txtSCCUpstreamRating > txtSCCRateing || txtSCCUpstreamRating < Config.ISC_KA_MIN)
                         txtSCCurrentThruProtectionDevice.BackColor = Color.Yellow;
                     else
                         txtSCCurrentThruProtectionDevice.BackColor = activeTextBoxColor;
