@@ -20,7 +20,7 @@ namespace AFA_V5
         /// </summary>
         static string[,] builtinBreakersArray = new string[0, 13];
 
-        public static List<Breaker> GeBuiltinBreakersFromArray(string make, string series)
+        public static List<Breaker> GetBuiltinBreakersFromArray(string make, string series)
         {
             List<Breaker> result = new List<Breaker>();
             for (int i = 0; i < builtinBreakersArray.GetLength(0); i++)
@@ -137,7 +137,7 @@ namespace AFA_V5
         static List<Breaker> GetAllBreakers(string make)
         {
             List<Breaker> all = GetBreakersFromFile(make, "*");
-            all.AddRange(GeBuiltinBreakersFromArray(make, "*"));
+            all.AddRange(GetBuiltinBreakersFromArray(make, "*"));
             return all;
         }
     }

@@ -13,7 +13,7 @@ namespace AFA_V5
 		/// <summary>
 		/// Matches VSYS_MIN, so the default voltage sits at the bottom of the allowed range.
 		/// </summary>
-		public const int VYS_DEFAULT = 208;
+		public const int VSYS_DEFAULT = 208;
 		public const int VSYS_MIN = 208;
 		public const int VSYS_MAX = 46000;
 		public const decimal ISC_KA_MIN = 0.7M;

@@ -33,7 +33,7 @@ namespace AFA_V5
 
         void FillBreakerList()
         {
-            builtInBreakers = BreakersDB.GeBuiltinBreakersFromArray("*", "*");
+            builtInBreakers = BreakersDB.GetBuiltinBreakersFromArray("*", "*");
             addedBreakers = BreakersDB.GetBreakersFromFile("*", "*");
             combinedBreakers = new List<Breaker>(builtInBreakers);
             combinedBreakers.AddRange(addedBreakers);

@@ -15,7 +15,7 @@ namespace AFA_V5 {
         /// Both lists must be loaded before filling, because the rows are built from combinedFuses
         /// and the Source column checks builtInFuses.
         /// </summary>
-        void frmDeviceMaintenance_Load(object sender, EventArgs e) {
+        void frmFuseMaintenance_Load(object sender, EventArgs e) {
             this.InitializeFuseLists();
             this.FillFuseListBox();
         }
@@ -465,7 +465,7 @@ namespace AFA_V5 {
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Protection Device Library: Fuse Maintenance";
-            this.Load += new System.EventHandler(this.frmDeviceMaintenance_Load);
+            this.Load += new System.EventHandler(this.frmFuseMaintenance_Load);
             this.ResumeLayout(false);
 
         }

@@ -742,7 +742,7 @@ namespace AFA_V5
                 // Same rule as for fuses: merge, sort, then fill the combo in list order, so item
                 // i maps to cbreakers[i - 1]. The ref parameter replaces the caller's breakers
                 // field.
-                cbreakers = BreakersDB.GeBuiltinBreakersFromArray(make, series);
+                cbreakers = BreakersDB.GetBuiltinBreakersFromArray(make, series);
                 // the data is sorted alphabetically & numerically which includes both UL and Catalog breakers
                 cbreakers.InsertRange(cbreakers.Count, BreakersDB.GetBreakersFromFile(make, series));
 
