@@ -147,8 +147,7 @@ namespace AFA_V5 {
         /// column again gives the same order.
         /// </summary>
         void lvFuses_ColumnClick(object sender, ColumnClickEventArgs e) {
-            // The column index is compared as text, so "1" matches column 1.
-            if (e.Column.ToString() == "1") { // Make
+            if (e.Column == 1) { // Make
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.Make.CompareTo(d2.Make) == 0) {
                         if (d1.Series.CompareTo(d2.Series) == 0) {
@@ -172,7 +171,7 @@ namespace AFA_V5 {
                         return d1.Make.CompareTo(d2.Make);
                     }
                 });
-            } else if (e.Column.ToString() == "2") { // Series
+            } else if (e.Column == 2) { // Series
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.Series.CompareTo(d2.Series) == 0) {
                         if (d1.Make.CompareTo(d2.Make) == 0) {
@@ -196,7 +195,7 @@ namespace AFA_V5 {
                         return d1.Series.CompareTo(d2.Series);
                     }
                 });
-            } else if (e.Column.ToString() == "3") { // Part #
+            } else if (e.Column == 3) { // Part #
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.PartNumber.CompareTo(d2.PartNumber) == 0) {
                         if (d1.CurrentRating.CompareTo(d2.CurrentRating) == 0) {
@@ -220,7 +219,7 @@ namespace AFA_V5 {
                         return d1.PartNumber.CompareTo(d2.PartNumber);
                     }
                 });
-            } else if (e.Column.ToString() == "4") { // Current Rating
+            } else if (e.Column == 4) { // Current Rating
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.CurrentRating.CompareTo(d2.CurrentRating) == 0) {
                         if (d1.PartNumber.CompareTo(d2.PartNumber) == 0) {
@@ -244,7 +243,7 @@ namespace AFA_V5 {
                         return d1.CurrentRating.CompareTo(d2.CurrentRating);
                     }
                 });
-            } else if (e.Column.ToString() == "5") { // Voltage rating
+            } else if (e.Column == 5) { // Voltage rating
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.VoltageRating.CompareTo(d2.VoltageRating) == 0) {
                         if (d1.PartNumber.CompareTo(d2.PartNumber) == 0) {
@@ -268,7 +267,7 @@ namespace AFA_V5 {
                         return d1.VoltageRating.CompareTo(d2.VoltageRating);
                     }
                 });
-            } else if (e.Column.ToString() == "6") { // Interrupt
+            } else if (e.Column == 6) { // Interrupt
                 this.combinedFuses.Sort((d1, d2) => {
                     if (d1.InterruptingRating.CompareTo(d2.InterruptingRating) == 0) {
                         if (d1.PartNumber.CompareTo(d2.PartNumber) == 0) {
