@@ -422,10 +422,10 @@ namespace AFA_V5
                         Validation.IsPresent(txtSCCurrentThruProtectionDevice) &&
                         Validation.IsDecimal(txtSCCurrentThruProtectionDevice))
                 {
-                    Decimal txtSCCRateing = Convert.ToDecimal(txtShortCircuitCurrent.Text);
-                    Decimal txtSCCUpstreamRating = Convert.ToDecimal(txtSCCurrentThruProtectionDevice.Text);
+                    Decimal availScCurrent = Convert.ToDecimal(txtShortCircuitCurrent.Text);
+                    Decimal scCurrentThruProtection = Convert.ToDecimal(txtSCCurrentThruProtectionDevice.Text);
                     
-                    if (txtSCCUpstreamRating > txtSCCRateing || txtSCCUpstreamRating < Config.ISC_KA_MIN)
+                    if (scCurrentThruProtection > availScCurrent || scCurrentThruProtection < Config.ISC_KA_MIN)
                         txtSCCurrentThruProtectionDevice.BackColor = Color.Yellow;
                     else
                         txtSCCurrentThruProtectionDevice.BackColor = activeTextBoxColor;
@@ -943,7 +943,7 @@ namespace AFA_V5
 
                     // try to find it in the fuse combo 
                     string make = "";
-                    string sary = "";
+                    string series = "";
                     string part = "";
 
                     for (i = 0; i < cboProtectiveDevice.Items.Count; ++i)
@@ -954,7 +954,7 @@ namespace AFA_V5
                             // below rebuilds the series and device lists, which changes the
                             // indices.
                             make = fuses[i - 1].Make;
-                            sary = fuses[i - 1].Series;
+                            series = fuses[i - 1].Series;
                             part = fuses[i - 1].GetDisplayFuse( " " );
 
                             isFound = true;
@@ -979,7 +979,7 @@ namespace AFA_V5
 
                         for (i = 0; i < cboSeries.Items.Count; ++i)
                         {
-                            if (cboSeries.Items[i].ToString() == sary)
+                            if (cboSeries.Items[i].ToString() == series)
                             {
                                 cboSeries.SelectedIndex = i;
                                 break;
@@ -1010,7 +1010,7 @@ namespace AFA_V5
                             if (cboProtectiveDevice.Items[i].ToString() == s.ProtectionDevice)
                             {
                                 make = breakers[i - 1].Make;
-                                sary = breakers[i - 1].Series;
+                                series = breakers[i - 1].Series;
                                 part2 = breakers[i - 1].GetDisplayBreaker( " ");
 
                                 isFound = true;
@@ -1032,7 +1032,7 @@ namespace AFA_V5
 
                             for (i = 0; i < cboSeries.Items.Count; ++i)
                             {
-                                if (cboSeries.Items[i].ToString() == sary)
+                                if (cboSeries.Items[i].ToString() == series)
                                 {
                                     cboSeries.SelectedIndex = i;
                                     break;
@@ -1078,23 +1078,23 @@ namespace AFA_V5
                 double upAScc = Convert.ToDouble(txtSCCurrentThruProtectionDevice.Text);
                 bool isOpen = Summary.IsOpenEquipment(cboEquipmentClass.Text);
 
-                double arcingCurrent;
+                double arcDuration;
                 double reducedArcDuration;
                 string protName;
 
                 // arc current & reduced arc current
-                double arcingCurrenta = Summary.GetArcingCurrent(isOpen, avAScc, systemVoltage, Convert.ToDouble(txtConductorGap.Text), DistanceUnits);
-                // Two arcing currents are kept. arcingCurrenta comes from the total available
-                // current and feeds the results. arcingcurrentup comes from the current through
-                // the device and drives the device clearing times.
-                double arcingcurrentup = Summary.GetArcingCurrent(isOpen, upAScc, systemVoltage, Convert.ToDouble(txtConductorGap.Text), DistanceUnits);
+                double arcingCurrent = Summary.GetArcingCurrent(isOpen, avAScc, systemVoltage, Convert.ToDouble(txtConductorGap.Text), DistanceUnits);
+                // Two arcing currents are kept. arcingCurrent comes from the total available current
+                // and feeds the results. arcingCurrentThruDevice comes from the current through the
+                // device and drives the device clearing times.
+                double arcingCurrentThruDevice = Summary.GetArcingCurrent(isOpen, upAScc, systemVoltage, Convert.ToDouble(txtConductorGap.Text), DistanceUnits);
 
                 if (rdoNotListed.Checked)
                 {
                     if (txtArcDuration.Text == ">10")
-                        arcingCurrent = 10.01;
+                        arcDuration = 10.01;
                     else
-                        arcingCurrent = System.Convert.ToDouble(txtArcDuration.Text);
+                        arcDuration = System.Convert.ToDouble(txtArcDuration.Text);
 
                     if (txtReducedArcDuration.Text == ">10")
                         reducedArcDuration = 10.01;
@@ -1105,17 +1105,15 @@ namespace AFA_V5
                 }
                 else if (rdoFuse.Checked)
                 {
-                    // This uses the arcing current through the protection device, not the total
-                    // one. arcingCurrent receives the arc duration that goes to Summary as the
-                    // first duration.
-                    arcingCurrent = Summary.GetArcDurationForFuse(fuses[cboProtectiveDevice.SelectedIndex - 1], arcingcurrentup);
-                    reducedArcDuration = Summary.GetArcDurationForFuse(fuses[cboProtectiveDevice.SelectedIndex - 1], 0.85 * arcingcurrentup);
+                    // This uses the arcing current through the protection device, not the total one.
+                    arcDuration = Summary.GetArcDurationForFuse(fuses[cboProtectiveDevice.SelectedIndex - 1], arcingCurrentThruDevice);
+                    reducedArcDuration = Summary.GetArcDurationForFuse(fuses[cboProtectiveDevice.SelectedIndex - 1], 0.85 * arcingCurrentThruDevice);
                     protName = cboProtectiveDevice.Text + " Fuse";
                 }
                 else
                 {
-                    arcingCurrent = Summary.GetArcDurationForBreaker(breakers[cboProtectiveDevice.SelectedIndex - 1], arcingcurrentup);
-                    reducedArcDuration = Summary.GetArcDurationForBreaker(breakers[cboProtectiveDevice.SelectedIndex - 1], 0.85 * arcingcurrentup);
+                    arcDuration = Summary.GetArcDurationForBreaker(breakers[cboProtectiveDevice.SelectedIndex - 1], arcingCurrentThruDevice);
+                    reducedArcDuration = Summary.GetArcDurationForBreaker(breakers[cboProtectiveDevice.SelectedIndex - 1], 0.85 * arcingCurrentThruDevice);
                     protName = cboProtectiveDevice.Text + " Breaker";
                 }
 
@@ -1124,15 +1122,15 @@ namespace AFA_V5
                 s = new Summary(txtEquipmentName.Text, cboEquipmentClass.Text, rdoGrounded.Checked,
                     Convert.ToDouble(txtConductorGap.Text), avAScc, upAScc,
                     systemVoltage, protName,
-                    Convert.ToDouble(txtWorkingDistance.Text), arcingCurrent, reducedArcDuration);
+                    Convert.ToDouble(txtWorkingDistance.Text), arcDuration, reducedArcDuration);
 
                 // These are set after construction. Reduced values are 85% of each current, e.g.
                 // 20 kA gives 17 kA.
-                s.ArcingCurrent = arcingCurrenta;
-                s.ArcingCurrentThruProtectionDevice = arcingcurrentup;
+                s.ArcingCurrent = arcingCurrent;
+                s.ArcingCurrentThruProtectionDevice = arcingCurrentThruDevice;
 
-                s.ReducedArcingCurrent = (0.85) * arcingCurrenta;
-                s.ReducedArcingCurrentThruProtectionDevice = (0.85) * arcingcurrentup;
+                s.ReducedArcingCurrent = (0.85) * arcingCurrent;
+                s.ReducedArcingCurrentThruProtectionDevice = (0.85) * arcingCurrentThruDevice;
 
                 // is the protection device electric rating OK?
                 int i = cboProtectiveDevice.SelectedIndex;
