@@ -204,40 +204,40 @@ namespace AFA_V5
         //method to calculate incident energy
         public static double GetIncidentEnergy(string distanceUnits, string energyUnits, string equipmentClass, bool isGrounded, double faultCurrentKA, double arcingCurrentKA, double voltage, double gap, double arcingTime, double workingDistance)
         {
-            bool isOpen; double x=0, k2, cf, expohelp1, expohelp2, expohelp3, expohelp4, incidentEnergy;
+            bool isOpen; double normalizedEnergy, distanceExponent, cf, enclosureConstant, groundingConstant, logNormalizedEnergy, incidentEnergy;
             double workingDistanceMM = DistanceToMM(workingDistance, distanceUnits); 
             isOpen = IsOpenEquipment(equipmentClass); //determine if equipment is OPEN or CLOSED
             double gapMM = DistanceToMM(gap, distanceUnits); //gap is converted to mm from inches
 
-            //determine k2
+            //determine the distance exponent
             if (voltage <= 1000)
             {
                 switch (equipmentClass)
                 {
                     case "Open Air":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     case "Switchgear":
                         {
-                            k2 = 1.473;
+                            distanceExponent = 1.473;
                             break;
                         }
                     case "MCC and Panels":
                         {
-                            k2 = 1.641;
+                            distanceExponent = 1.641;
                             break;
                         }
 
                     case "Cable":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     default:
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                 }
@@ -248,44 +248,44 @@ namespace AFA_V5
                 {
                     case "Open Air":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     case "Switchgear":
                         {
-                            k2 = 0.973;
+                            distanceExponent = 0.973;
                             break;
                         }
                     case "MCC and Panels":
                         {
-                            k2 = 0.973;
+                            distanceExponent = 0.973;
                             break;
                         }
 
                     case "Cable":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     default:
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                 }
             }
 
-            //determine cf
+            //determine the enclosure and grounding constants and cf
             if (isOpen == true) //if is open
-                expohelp1 = -0.792;
+                enclosureConstant = -0.792;
             else
-                expohelp1 = -0.555;
+                enclosureConstant = -0.555;
 
 
             if (isGrounded)            
-                expohelp2 = -0.113;
+                groundingConstant = -0.113;
             else
-                expohelp2 = 0;
+                groundingConstant = 0;
 
             if (voltage > 1000)
                 cf = 1;
@@ -295,10 +295,9 @@ namespace AFA_V5
             
             if (IsEmpiricalModel(voltage, gap, distanceUnits))
             {
-                expohelp3 = expohelp1 + expohelp2 + (1.081 * Math.Log10(arcingCurrentKA)) + (0.0011 * gapMM);
-                x = Math.Pow(10, expohelp3);
-                expohelp4 = ((4.184 * cf) * x) * (arcingTime / 0.2) * (Math.Pow(610, k2) / Math.Pow(workingDistanceMM, k2));
-                incidentEnergy = expohelp4;
+                logNormalizedEnergy = enclosureConstant + groundingConstant + (1.081 * Math.Log10(arcingCurrentKA)) + (0.0011 * gapMM);
+                normalizedEnergy = Math.Pow(10, logNormalizedEnergy);
+                incidentEnergy = ((4.184 * cf) * normalizedEnergy) * (arcingTime / 0.2) * (Math.Pow(610, distanceExponent) / Math.Pow(workingDistanceMM, distanceExponent));
 
             }
             else if (IsLeeMethod(voltage, gap, distanceUnits))
@@ -317,7 +316,7 @@ namespace AFA_V5
         //method for determine AFB
         public static double GetAFB(string distanceUnits, string energyUnits, string equipmentClass, bool isGrounded, double faultCurrentKA, double arcingCurrentKA, double voltage, double gap, double arcingTime, double energyAtAFB)
         {
-            bool isOpen; double x=0, k2, cf, distance, expoHelper1, expoHelper2, expoHelper3, expoHelper4, energyAtAFBcm; 
+            bool isOpen; double normalizedEnergy, distanceExponent, cf, distance, enclosureConstant, groundingConstant, logNormalizedEnergy, energyAtAFBcm; 
             isOpen = IsOpenEquipment(equipmentClass); //determine if equipment is OPEN or CLOSED
             double gapMM = DistanceToMM(gap, distanceUnits); //gap is converted to mm from inches
 
@@ -330,35 +329,35 @@ namespace AFA_V5
                 energyAtAFBcm = energyAtAFB; //joules is used
             }
 
-            //determine k2
+            //determine the distance exponent
             if (voltage <= 1000)
             {
                 switch (equipmentClass)
                 {
                     case "Open Air":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     case "Switchgear":
                         {
-                            k2 = 1.473;
+                            distanceExponent = 1.473;
                             break;
                         }
                     case "MCC and Panels":
                         {
-                            k2 = 1.641;
+                            distanceExponent = 1.641;
                             break;
                         }
 
                     case "Cable":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     default:
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                 }
@@ -369,44 +368,44 @@ namespace AFA_V5
                 {
                     case "Open Air":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     case "Switchgear":
                         {
-                            k2 = 0.973;
+                            distanceExponent = 0.973;
                             break;
                         }
                     case "MCC and Panels":
                         {
-                            k2 = 0.973;
+                            distanceExponent = 0.973;
                             break;
                         }
 
                     case "Cable":
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                     default:
                         {
-                            k2 = 2;
+                            distanceExponent = 2;
                             break;
                         }
                 }
             }
 
-            //determine cf
+            //determine the enclosure and grounding constants and cf
             if (isOpen == true) //if is open
-                expoHelper1 = -0.792;
+                enclosureConstant = -0.792;
             else
-                expoHelper1 = -0.555;
+                enclosureConstant = -0.555;
 
 
             if (isGrounded)
-                expoHelper2 = -0.113;
+                groundingConstant = -0.113;
             else
-                expoHelper2 = 0;
+                groundingConstant = 0;
 
             if (voltage > 1000)
                 cf = 1;
@@ -416,10 +415,9 @@ namespace AFA_V5
 
             if (IsEmpiricalModel(voltage, gap, distanceUnits))
             {
-                expoHelper3 = expoHelper1 + expoHelper2 + ((1.081 * Math.Log10(arcingCurrentKA)) + (0.0011 * gapMM));
-                x = Math.Pow(10, expoHelper3);
-                expoHelper4 = ((4.184 * cf) * x) * (arcingTime / 0.2) * (Math.Pow(610, k2) / energyAtAFBcm);
-                distance = Math.Pow(expoHelper4, 1 / k2);
+                logNormalizedEnergy = enclosureConstant + groundingConstant + ((1.081 * Math.Log10(arcingCurrentKA)) + (0.0011 * gapMM));
+                normalizedEnergy = Math.Pow(10, logNormalizedEnergy);
+                distance = Math.Pow(((4.184 * cf) * normalizedEnergy) * (arcingTime / 0.2) * (Math.Pow(610, distanceExponent) / energyAtAFBcm), 1 / distanceExponent);
 
             }
             else if (IsLeeMethod(voltage, gap, distanceUnits))
@@ -501,13 +499,13 @@ namespace AFA_V5
         //method to get initial pressure
         public static double GetInitialPressure(double arcingCurrentKA, double distance, string distanceUnits, string energyUnits, string pressureUnits)
         {
-            double newDistance = 0;
+            double distanceFeet;
             if (distanceUnits == "mm")
-                newDistance = distance / 12.0 / 25.4;
+                distanceFeet = distance / 12.0 / 25.4;
             else
-                newDistance = distance / 12.0;  //its in inches
+                distanceFeet = distance / 12.0;  //its in inches
 
-            double pressure = 11.8 * arcingCurrentKA / Math.Pow(newDistance, 0.9); //lb/ft^2
+            double pressure = 11.8 * arcingCurrentKA / Math.Pow(distanceFeet, 0.9); //lb/ft^2
 
             if (pressureUnits == "lbs/ft^2")
                 return pressure;
@@ -550,26 +548,26 @@ namespace AFA_V5
 
         public static double GetArcingCurrent(bool isOpen, double faultCurrent, double voltage, double gap, string distanceUnits)
         {
-            double mathHelper1, mathHelper2;
+            double enclosureConstant, logArcingCurrent;
             double arcCurrent;
             double currentLog10 = Math.Log10(faultCurrent);
-            double systemVoltage = voltage * 0.001;
+            double systemVoltageKV = voltage * 0.001;
 
             //gap must be in mm!
             gap = DistanceToMM(gap, distanceUnits);
 
             if (isOpen == true)
-                mathHelper1 = -0.153;
+                enclosureConstant = -0.153;
             else
-                mathHelper1 = -0.097;
+                enclosureConstant = -0.097;
 
-            if (systemVoltage < 1 && (gap >= 3 && gap <= 152))
+            if (systemVoltageKV < 1 && (gap >= 3 && gap <= 152))
             {
-                mathHelper2 = mathHelper1 + (0.662 * currentLog10) + (0.0966 * systemVoltage) + (0.000526 * gap) +
-                                (0.5588 * systemVoltage * currentLog10) - (0.00304 * gap * currentLog10);
-                arcCurrent = Math.Pow(10, mathHelper2);
+                logArcingCurrent = enclosureConstant + (0.662 * currentLog10) + (0.0966 * systemVoltageKV) + (0.000526 * gap) +
+                                (0.5588 * systemVoltageKV * currentLog10) - (0.00304 * gap * currentLog10);
+                arcCurrent = Math.Pow(10, logArcingCurrent);
             }
-            else if (systemVoltage <= 15 && (gap >= 3 && gap <= 152))
+            else if (systemVoltageKV <= 15 && (gap >= 3 && gap <= 152))
             {
                 arcCurrent = Math.Pow(10, (0.00402 + (0.983 * currentLog10)));
             }
@@ -616,11 +614,11 @@ namespace AFA_V5
             else
                 duration = 0;
             if (duration < 0.01)
-                return duration = 0.01;
+                return 0.01;
             else if (duration < 0.03)
-                return duration = duration * 1.15;
+                return duration * 1.15;
             else if (duration < 9.1)
-                return duration = duration * 1.1;
+                return duration * 1.1;
             else
                 return duration;
            
@@ -641,7 +639,7 @@ namespace AFA_V5
             double arcingCurrentThruBreaker = arcingCurrentThruBreakerKA * 1000;
             double instantTripPickup = selectedDevice.CurrentRating * selectedDevice.MaxInstantPickupMultiplesCR;
             double shortTimePickup = selectedDevice.CurrentRating * selectedDevice.ShortTimePickupMultiplesCR;
-            double trippingCurrentAt10Sec = Convert.ToDouble(selectedDevice.CurrentRating * selectedDevice.TrippingCurrentAt10SecMultiplesCR);
+            double trippingCurrentAt10Sec = selectedDevice.CurrentRating * selectedDevice.TrippingCurrentAt10SecMultiplesCR;
             double minTripTime = Convert.ToDouble(selectedDevice.MinimumThermalTripTimeSec);
 
             //assuming standard normal type as default
@@ -654,11 +652,11 @@ namespace AFA_V5
             else
                 duration = Convert.ToDouble(selectedDevice.InstantTripTimeSec);
             if (duration < 0.01)
-                return duration = 0.01;
+                return 0.01;
             else if (duration < 0.03)
-                return duration = duration * 1.15;
+                return duration * 1.15;
             else if (duration < 9.1)
-                return duration = duration * 1.1;
+                return duration * 1.1;
             else
                 return 10.01;
             
