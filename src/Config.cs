@@ -150,9 +150,7 @@ namespace AFA_V5
 		/// </summary>
 		public static String GetSavedDistanceUnits()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
@@ -172,9 +170,7 @@ namespace AFA_V5
 
 		public static String GetSavedEnergyUnits()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
@@ -182,9 +178,7 @@ namespace AFA_V5
 				// Skips the distance string. The fields are length-prefixed, so there is no offset
 				// to seek to directly.
 				br.ReadString();
-				String energyUnits = br.ReadString();
-
-				return energyUnits;
+				return br.ReadString();
 			}
 			catch
 			{
@@ -199,18 +193,14 @@ namespace AFA_V5
 	
 		public static String GetSavedPressureUnits()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.OpenOrCreate, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.OpenOrCreate, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
 			{
 				br.ReadString();
 				br.ReadString();
-				String pressureUnits = br.ReadString();
-
-				return pressureUnits;
+				return br.ReadString();
 			}
 			catch
 			{
@@ -224,9 +214,7 @@ namespace AFA_V5
 		}
 		public static String GetSavedExplosiveUnits()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
@@ -234,9 +222,7 @@ namespace AFA_V5
 				br.ReadString();
 				br.ReadString();
 				br.ReadString();
-				String explosiveUnits = br.ReadString();
-
-				return explosiveUnits;
+				return br.ReadString();
 			}
 			catch
 			{
@@ -251,9 +237,7 @@ namespace AFA_V5
 	
 		public static int GetSavedArcDurationCutoff()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
@@ -279,9 +263,7 @@ namespace AFA_V5
 
 		public static Boolean GetSavedIsEnergyEvaluated()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try
@@ -308,9 +290,7 @@ namespace AFA_V5
 
 		public static double GetSavedEnergyValue()
 		{
-			FileStream fs = null;
-
-			fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
+			FileStream fs = new FileStream(configFileName, FileMode.Open, FileAccess.Read);
 			BinaryReader br = new BinaryReader(fs);
 
 			try

@@ -1266,7 +1266,7 @@ namespace AFA_V5
                         f.CurrentPoint10msec = Convert.ToInt32(binReader.ReadDecimal());
                         oldFuseListMaxClearingTime = Convert.ToInt32(binReader.ReadDecimal());
 
-                        //: log10^0.01=-2 log10^2=.3010299957
+                        // log10^0.01=-2 log10^2=.3010299957
                         oldFuseList2Time = (((Math.Log10(0.01)) - (Math.Log10(2))) / ((Math.Log10(oldFuseListMaxClearingTime) - Math.Log10(f.CurrentPoint10msec))));
                         // Worked example of the curve built from the two old points. With
                         // CurrentPoint10msec = 4000 and the 2 s value = 1000, log10(4000) -
@@ -1348,7 +1348,7 @@ namespace AFA_V5
         /// </summary>
         public static void SaveFusesToFile(List<Fuse> fuses)
         {
-            //: make sure folder exists
+            // make sure folder exists
             if (!Directory.Exists(folderPath))
             {
                 Directory.CreateDirectory(folderPath);
@@ -1404,8 +1404,7 @@ namespace AFA_V5
             // A new list is built from the shared one, so the makers added below from saved fuses
             // do not build up in distinctFuseMakesInArrayList across calls.
             List<string> result = new List<string>(distinctFuseMakesInArrayList);
-            List<Fuse> allSavedFuses = new List<Fuse>();
-            allSavedFuses = GetAllFusesFromFile();
+            List<Fuse> allSavedFuses = GetAllFusesFromFile();
             foreach (Fuse fuse in allSavedFuses)
             {
                 // Contains compares case-sensitively, so a saved maker "Mersen" is added next to
@@ -1429,7 +1428,7 @@ namespace AFA_V5
         public static List<string> GetDistinctSeriesArray(string make)
         {
             List<String> result = new List<string>();
-            List<Fuse> allSavedFuses = new List<Fuse>();
+            List<Fuse> allSavedFuses;
             string makeNotation;
             // The text "All Available" is turned into the wildcard. Any other value is passed on
             // as it is, so "*" also works as a wildcard, and other strings must match a make

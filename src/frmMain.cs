@@ -612,7 +612,7 @@ namespace AFA_V5
             cboMake.Items.Clear();
             cboMake.Items.Add("All Available");
 
-            List<string> storedMakes = new List<string>();
+            List<string> storedMakes;
 
             if(isFuse)
             {
@@ -645,7 +645,7 @@ namespace AFA_V5
             cboSeries.Items.Clear();
             cboSeries.Items.Add("All Available");
 
-            List<string> storedSeries = new List<string>();
+            List<string> storedSeries;
 
             if (isFuse)
             {
