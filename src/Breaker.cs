@@ -1,5 +1,3 @@
-using System.Data.OleDb;
-
 namespace AFA_V5
 {
     public class Breaker

@@ -1,5 +1,3 @@
-using System.Linq;
-
 namespace AFA_V5
 {
     /// <summary>

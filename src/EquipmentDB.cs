@@ -1,17 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Management;
-
 using System.IO;
-
-
-using System.Data.SqlClient;
-
-using System.Data.OleDb;
-
-using System.ComponentModel.Design.Serialization;
-
 
 namespace AFA_V5
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.ComponentModel;
 using System.Drawing;
-using System.Resources;
 
 namespace AFA_V5
 {
