@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,6 +73,25 @@ namespace AFA_V5.Tests
             });
             Assert.Empty(FusesDB.GetAllFusesFromFile());
             Assert.DoesNotContain("ACME", make.Items.Cast<string>());
+        }
+
+        [Fact]
+        public void FuseListSortsByTheClickedColumnAndTheSourceColumnRestoresItsOrder()
+        {
+            frmMain main = ShowMain();
+            Run(() => Menu(main, "fusesToolStripMenuItem1"), maintenance =>
+            {
+                ListView list = Field<ListView>(maintenance, "lvFuses");
+                MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(4) });
+                double[] currents = list.Items.Cast<ListViewItem>().Select(i => double.Parse(i.SubItems[4].Text)).ToArray();
+                Assert.Equal(currents.OrderBy(c => c), currents);
+                Assert.NotEqual(FusesDB.GetAllFusesFromBuiltinFusesArray().Select(f => f.CurrentRating), currents);
+
+                columnClick.Invoke(list, new object[] { new ColumnClickEventArgs(0) });
+                Assert.Equal(FusesDB.GetAllFusesFromBuiltinFusesArray().Select(f => f.PartNumber), list.Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text));
+                Click(maintenance, "Close");
+            });
         }
 
         [Fact]
